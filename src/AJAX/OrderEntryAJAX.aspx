@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="OrderEntryAJAX.aspx.cs" Inherits="OrderEntryAJAX" %>
