@@ -4,7 +4,6 @@ using System.Web.Security;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using FT;
-using FT.UI.UserControls;
 using System.Web.UI.HtmlControls;
 using FT.MasterData.Dealer;
 using FT.SessionAdapter;

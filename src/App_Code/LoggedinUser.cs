@@ -1,0 +1,7 @@
+namespace FT.MasterData.Dealer
+{
+    public class LoggedinUser
+    {
+        public string UserId { get; set; }
+    }
+}
