@@ -49,7 +49,7 @@ public partial class OrderEntryAJAX : FT.BasePage
             //determine the Order validity and process it..
             if (Request.Form["param"] != null)
             {
-                strParam = Request.Form["param"].ToString();
+                strParam = Request.Form["param"];
 
                 if (SessionManager.ValidateAJAXSession(true, SessionManager.GetLoggedinUser) == true)
                 {
@@ -63,7 +63,7 @@ public partial class OrderEntryAJAX : FT.BasePage
             {
                 if (Request.QueryString["param"] != null)
                 {
-                    strParam = Request.QueryString["param"].ToString();
+                    strParam = Request.QueryString["param"];
 
                     if (SessionManager.ValidateAJAXSession(true, SessionManager.GetLoggedinUser) == true)
                     {
